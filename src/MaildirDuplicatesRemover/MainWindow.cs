@@ -1,14 +1,85 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.IO.Compression;
 using System.Net.Mime;
 using System.Runtime.InteropServices.ComTypes;
 using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace MaildirDuplicatesRemover
 {
     public partial class MainWindow : Form
     {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
+        void browseButton_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    maildirTextBox.Text = dialog.SelectedPath;
+                }
+            }
+        }
+
+        void removeButton_Click(object sender, EventArgs e)
+        {
+            string maildir = maildirTextBox.Text;
+            removedListBox.Items.Clear();
+            if (maildir.Length == 0)
+            {
+                statusLabel.Text = "Choose a Maildir folder first.";
+                return;
+            }
+            if (!Directory.Exists(maildir))
+            {
+                statusLabel.Text = "The folder " + maildir + " does not exist.";
+                return;
+            }
+            List<string> folders = new List<string>(Directory.GetDirectories(maildir, "*", SearchOption.AllDirectories));
+            folders.Insert(0, maildir);
+            int messages = 0;
+            int removed = 0;
+            using (MD5 md5 = MD5.Create())
+            {
+                foreach (string folder in folders)
+                {
+                    if (!Directory.Exists(Path.Combine(folder, "cur")))
+                    {
+                        continue;
+                    }
+                    List<string> files = new List<string>(Directory.GetFiles(Path.Combine(folder, "cur")));
+                    if (Directory.Exists(Path.Combine(folder, "new")))
+                    {
+                        files.AddRange(Directory.GetFiles(Path.Combine(folder, "new")));
+                    }
+                    files.Sort((a, b) => string.CompareOrdinal(Path.GetFileName(a), Path.GetFileName(b)));
+                    HashSet<string> hashes = new HashSet<string>();
+                    foreach (string file in files)
+                    {
+                        messages++;
+                        string text = File.ReadAllText(file);
+                        NormalizeCharacters(ref text);
+                        if (!hashes.Add(Convert.ToBase64String(md5.ComputeHash(Encoding.UTF8.GetBytes(text)))))
+                        {
+                            File.Delete(file);
+                            removed++;
+                            string name = file.Substring(maildir.Length).TrimStart(Path.DirectorySeparatorChar);
+                            NormalizeCharacters(ref name);
+                            removedListBox.Items.Add(name);
+                        }
+                    }
+                }
+            }
+            statusLabel.Text = removed + " duplicates removed from " + messages + " messages.";
+        }
+
         void NormalizeCharacters(ref string text)
         {
             try
